@@ -5,6 +5,6 @@ namespace Com.Google.Android.Gms.Games.Stats
       /// <summary>
       /// Returns a pending result; the stats arrive later, not from this call.
       /// </summary>
-      Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(Com.Google.Android.Gms.Common.Api.GoogleApiClient googleApiClient, bool flag);
+      Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResult> loadPlayerStats(Com.Google.Android.Gms.Common.Api.GoogleApiClient googleApiClient, bool flag);
     }
 }
