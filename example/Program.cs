@@ -1,6 +1,8 @@
 // Does the engine's part: builds the objects, adds the scripts and calls what a scene or a player would.
 using System;
 using System.Threading;
+using Com.Google.Android.Gms.Common.Api;
+using Com.Google.Android.Gms.Games.Stats;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -30,3 +32,22 @@ var button = new GameObject().AddComponent<TestButton>();
 button.type = TestSceneGo.TestMoreGames2;
 button.Click();
 Console.WriteLine($"TestButton loaded {SceneManager.GetActiveScene().name}");
+
+var printed = new PrintStats();
+new PlayGamesStats { numberOfSessions = 12, daysSinceLastPlayed = 3, churnProbability = 0.25f }.loadPlayerStats(new GoogleApiClient(), false).setResultCallback(printed);
+printed.done.Wait(5000);
+
+class PrintStats : ResultCallback<Stats_LoadPlayerStatsResult>
+{
+	public ManualResetEventSlim done = new();
+
+	public void onResult(Stats_LoadPlayerStatsResult arg_Result_1)
+	{
+		if (arg_Result_1.getStatus().isSuccess())
+		{
+			PlayerStats stats = arg_Result_1.getPlayerStats();
+			Console.WriteLine($"player stats: {stats.getNumberOfSessions()} sessions, {stats.getDaysSinceLastPlayed()} days since played, churn {stats.getChurnProbability()}");
+		}
+		done.Set();
+	}
+}

@@ -1,5 +1,7 @@
 using System;
 using System.Threading.Tasks;
+using Com.Google.Android.Gms.Common.Api;
+using Com.Google.Android.Gms.Games.Stats;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -58,5 +60,30 @@ public class GameTests
 		for (int i = 0; i < 100 && SceneManager.GetActiveScene().name != "TestMoreGames"; i++)
 			await Task.Delay(50);
 		Assert.Equal("TestMoreGames", SceneManager.GetActiveScene().name);
+	}
+
+	class Loaded : ResultCallback<Stats_LoadPlayerStatsResult>
+	{
+		public TaskCompletionSource<Stats_LoadPlayerStatsResult> result = new();
+
+		public void onResult(Stats_LoadPlayerStatsResult arg_Result_1) => result.SetResult(arg_Result_1);
+	}
+
+	[Fact]
+	public async Task StatsReachTheCallbackSetBeforeOrAfterTheResult()
+	{
+		var stats = new PlayGamesStats { numberOfSessions = 7, churnProbability = 0.5f };
+		var before = new Loaded();
+		stats.loadPlayerStats(new GoogleApiClient(), false).setResultCallback(before);
+		var arrived = new PendingResult<Stats_LoadPlayerStatsResult>();
+		arrived.setResult(stats);
+		var after = new Loaded();
+		arrived.setResultCallback(after);
+		foreach (Loaded loaded in new[] { before, after })
+		{
+			var result = await loaded.result.Task.WaitAsync(TimeSpan.FromSeconds(5));
+			Assert.True(result.getStatus().isSuccess());
+			Assert.Equal((7, 0.5f), (result.getPlayerStats().getNumberOfSessions(), result.getPlayerStats().getChurnProbability()));
+		}
 	}
 }
