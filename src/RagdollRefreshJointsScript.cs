@@ -35,13 +35,15 @@ public class RagdollRefreshJointsScript : MonoBehaviour
 				limits.max = FixedAngle(-limits.max);
 			}
 
-			// Wrapping or mirroring can leave min above max; swapping keeps the range ordered.
-			if (limits.min > limits.max)
+			// Mirroring reverses the range, so its ends swap; a range wrapped past 180 keeps max above min.
+			if (transform.localScale.x < 0)
 			{
 				float temp = limits.min;
 				limits.min = limits.max;
 				limits.max = temp;
 			}
+			if (limits.min > limits.max)
+				limits.max += 360;
 
 			hinge.limits = limits;
 		}

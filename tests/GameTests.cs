@@ -17,8 +17,8 @@ public class GameTests
 	}
 
 	[Theory]
-	[InlineData(-30, 45, 170, 1, -145, 140)]
-	[InlineData(-30, 45, -170, 1, -125, 160)]
+	[InlineData(-30, 45, 170, 1, 140, 215)]
+	[InlineData(-30, 45, -170, -1, 125, 200)]
 	[InlineData(-30, 45, 20, -1, -65, 10)]
 	public void AwakeRebasesEveryHinge(float min, float max, float rotation, float rootScaleX, float expectedMin, float expectedMax)
 	{
