@@ -31,17 +31,12 @@ public class RagdollRefreshJointsScript : MonoBehaviour
 			// Checks the root's scale, not the bone's, so a mirrored character flips every hinge.
 			if (transform.localScale.x < 0)
 			{
-				limits.min = FixedAngle(-limits.min);
-				limits.max = FixedAngle(-limits.max);
+				float temp = limits.min;
+				limits.min = FixedAngle(-limits.max);
+				limits.max = FixedAngle(-temp);
 			}
 
-			// Mirroring reverses the range, so its ends swap; a range wrapped past 180 keeps max above min.
-			if (transform.localScale.x < 0)
-			{
-				float temp = limits.min;
-				limits.min = limits.max;
-				limits.max = temp;
-			}
+			// A range wrapped past 180 keeps max above min.
 			if (limits.min > limits.max)
 				limits.max += 360;
 
